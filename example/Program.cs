@@ -74,15 +74,21 @@ public static class Program {
 		}
 		if (GUI.drawn.Exists(d => d.Value is Texture2D && ((Texture2D)d.Value).name == "help_Screen")) shown += "help ";
 		GameObject truck = GameObject.Find("Truck");
-		GameObject timer = GameObject.Find("Timer");
-		GameObject congrats = GameObject.Find("Congrats");
 		GameObject music = GameObject.Find("Music");
+		// The congratulations screen's texts where it is shown, else the run timer's.
+		string congrats = Text("congrats_Current");
 		Console.WriteLine("{0,-17}| {1,-8}| shown: {2}| truck {3} | time {4} | best {5} | ads: video {6}, interstitial {7}, admob {8} | music {9} | volume {10}",
 			step, Application.loadedLevelName, shown == "" ? "menu " : shown,
 			truck == null ? "gone" : truck.transform.position.ToString(),
-			congrats != null ? "congrats " + congrats.GetComponent<Congrats_time_Current_Best>().time_Current.text : timer == null ? "-" : timer.GetComponent<time_Current_Best>().time_Current.text,
-			congrats != null ? congrats.GetComponent<Congrats_time_Current_Best>().time_Best.text : timer == null ? PlayerPrefs.GetInt("Best_Time") + " s" : timer.GetComponent<time_Current_Best>().time_Best.text,
+			congrats != null ? "congrats " + congrats : Text("time_Current") ?? "-",
+			Text("congrats_Best") ?? Text("time_Best") ?? PlayerPrefs.GetInt("Best_Time") + " s",
 			Advertisement.shown.Count, HZInterstitialAd.shown.Count, com.example.googleplayplugin.playads.shown.Count,
 			music == null ? "-" : music.audio.enabled ? "on" : "off", AudioListener.volume);
+	}
+
+	/// <summary>The text of the shown GUIText of that name, or null.</summary>
+	static string Text (string name) {
+		GameObject g = GameObject.Find(name);
+		return g == null ? null : g.GetComponent<GUIText>().text;
 	}
 }

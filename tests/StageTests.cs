@@ -33,6 +33,13 @@ public class StageTests : EngineTest {
 		}
 	}
 
+	/// <summary>What Game_Starts leaves: gameplay buttons alone, time running, the truck's audio on.</summary>
+	static void AssertPlaying () {
+		AssertShown("Game_Play_Btns");
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(GameObject.Find("Truck").audio.enabled);
+	}
+
 	[Fact]
 	public void Stage_starts_frozen_until_tap_to_play () {
 		Scenes.Stage("Stage1");
@@ -41,9 +48,7 @@ public class StageTests : EngineTest {
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(GameObject.Find("Truck").audio.enabled);
 		Player.Click("Tap_to_Play");
-		AssertShown("Game_Play_Btns");
-		Assert.Equal(1, Time.timeScale);
-		Assert.True(GameObject.Find("Truck").audio.enabled);
+		AssertPlaying();
 	}
 
 	[Fact]
@@ -147,9 +152,7 @@ public class StageTests : EngineTest {
 		Play("Stage1");
 		Player.Tap("Pause");
 		Player.Tap("resume");
-		AssertShown("Game_Play_Btns");
-		Assert.Equal(1, Time.timeScale);
-		Assert.True(GameObject.Find("Truck").audio.enabled);
+		AssertPlaying();
 	}
 
 	[Fact]
