@@ -260,8 +260,9 @@ namespace UnityEngine {
 	}
 
 	public struct Touch {
-		public Touch (TouchPhase phase, Vector2 position) { this.phase = phase; this.position = position; }
+		public Touch (TouchPhase phase, Vector2 position, int fingerId = 0) { this.phase = phase; this.position = position; this.fingerId = fingerId; }
 		public TouchPhase phase { get; private set; }
+		public int fingerId { get; private set; }
 		public Vector2 position { get; private set; }
 	}
 

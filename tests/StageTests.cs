@@ -59,6 +59,13 @@ public class StageTests : EngineTest {
 		Assert.True(x > 0);
 		Engine.Frame();
 		Assert.Equal(x, TruckX());
+		// A finger that slides off the button before it lifts releases it too.
+		Player.Touch(TouchPhase.Began, "Race");
+		Input.touches = new[] {new Touch(TouchPhase.Ended, new Vector2(640, 700))};
+		Engine.Frame();
+		x = TruckX();
+		Engine.Frame();
+		Assert.Equal(x, TruckX());
 	}
 
 	[Fact]
@@ -71,9 +78,9 @@ public class StageTests : EngineTest {
 	[Fact]
 	public void Two_touches_race_and_jump_at_once () {
 		Play("Stage1");
-		Input.touches = new[] {new Touch(TouchPhase.Began, Player.At("Race")), new Touch(TouchPhase.Began, Player.At("Jump"))};
+		Input.touches = new[] {new Touch(TouchPhase.Began, Player.At("Race")), new Touch(TouchPhase.Began, Player.At("Jump"), 1)};
 		Engine.Frame();
-		Input.touches = new[] {new Touch(TouchPhase.Stationary, Player.At("Race")), new Touch(TouchPhase.Ended, Player.At("Jump"))};
+		Input.touches = new[] {new Touch(TouchPhase.Stationary, Player.At("Race")), new Touch(TouchPhase.Ended, Player.At("Jump"), 1)};
 		Engine.Frame();
 		Engine.Frame();
 		Assert.True(TruckX() > 0);

@@ -13,6 +13,8 @@ public class truk_movement:MonoBehaviour
 	//enum defind for using different type of button with same script
 	public enum Type_Btn {race_btn,break_btn};
 	public Type_Btn btn_type;
+	// The finger whose touch began on this button; its touch releases the button wherever it ends.
+	int finger=-1;
 	
 	void Start ()
 	{
@@ -39,6 +41,7 @@ public class truk_movement:MonoBehaviour
 					// The press acts as soon as the touch begins, while the release waits for the
 					// touch to end.
 					Btn_gui.texture=Btn_Pressed;
+					finger=touch.fingerId;
 					Action_Down();
 				}
 				
@@ -46,8 +49,8 @@ public class truk_movement:MonoBehaviour
 				if(touch.phase==TouchPhase.Ended)
 				{
 					
-					// A touch that ends off the button sends no release message.
-					if(Btn_gui.HitTest(touch.position))
+					// The touch that pressed the button releases it even where it ends off the button.
+					if(Btn_gui.HitTest(touch.position) || touch.fingerId==finger)
 					{
 						Action_Up();
 						Btn_gui.texture=Btn_Simple;
