@@ -33,11 +33,12 @@ public class StageTests : EngineTest {
 		}
 	}
 
-	/// <summary>What Game_Starts leaves: gameplay buttons alone, time running, the truck's audio on.</summary>
+	/// <summary>What Game_Starts leaves: gameplay buttons alone, time running, the truck's audio and the music on.</summary>
 	static void AssertPlaying () {
 		AssertShown("Game_Play_Btns");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(GameObject.Find("Truck").audio.enabled);
+		Assert.True(GameObject.Find("Music").audio.enabled);
 	}
 
 	[Fact]

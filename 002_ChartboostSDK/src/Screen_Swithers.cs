@@ -37,6 +37,9 @@ public class Screen_Swithers : MonoBehaviour {
 		Time.timeScale=1;
 		adBool=true;
 		GameObject.Find("Truck").audio.enabled=!GameObject.Find("Truck").audio.enabled;
+		// On resume, flips back the music that Pause_Menu_Screen flipped.
+		if(Screen_Paused.activeSelf)
+			GameObject.Find("Music").audio.enabled=!GameObject.Find("Music").audio.enabled;
 		Screen_Paused.SetActive(false);
 		Screen_failed.SetActive(false);
 		Screen_Completed.SetActive(false);
