@@ -13,7 +13,6 @@ public class Camera_follow : MonoBehaviour {
 
 		// Keeps the camera 4.5 units ahead and 2.5 above the truck while leaving its own depth
 		// unchanged.
-		Vector3 v3 = new Vector3(car.transform.position.x+4.5f,car.transform.position.y+2.5f,transform.position.z);
-		transform.position=v3;
+		transform.position=new Vector3(car.transform.position.x+4.5f,car.transform.position.y+2.5f,transform.position.z);
 	}
 }
