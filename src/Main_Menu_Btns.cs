@@ -78,7 +78,7 @@ public class Main_Menu_Btns : MonoBehaviour {
 				break;
 			case Type_Btn.about:
 			btn_sound();
-				Aboout_Btn();
+				About_Btn();
 				break;	
 			case Type_Btn.more:
 			btn_sound();
@@ -106,7 +106,7 @@ public class Main_Menu_Btns : MonoBehaviour {
 	}
 
 
-	void Aboout_Btn(){
+	void About_Btn(){
 	 help=true;
 	}
 	void more_Btn(){
