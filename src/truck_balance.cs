@@ -45,7 +45,7 @@ public class truck_balance : MonoBehaviour {
 					if(Btn_gui.HitTest(touch.position))
 					{
 						Btn_gui.texture=Btn_Simple;
-						Action_Down();
+						Action_Up();
 					}
 					
 					// Any ended touch resets the texture, even one that is off the button.
@@ -75,7 +75,7 @@ public class truck_balance : MonoBehaviour {
 	{
 		if (IsMobile()==false) {											//Mobile Phone চলবেনা ইহাত
 			// The mouse path runs only off mobile, so a single tap jumps once.
-			Action_Down();
+			Action_Up();
 		}
 	}
 	
@@ -100,7 +100,7 @@ public class truck_balance : MonoBehaviour {
 	}
 	
 	//this function will do the Fetched action
-	void Action_Down()
+	void Action_Up()
 	{
 		switch (btn_type)
 		{
